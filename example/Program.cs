@@ -114,6 +114,11 @@ public static class Motor
         return GameObject.Nesneler.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<MonoBehaviour>()).ToList();
     }
 
+    static MonoBehaviour Suruklenen()
+    {
+        return Betikler().FirstOrDefault(b => b is IDragHandler);
+    }
+
     static bool Cagir(object hedef, string metot, BindingFlags bayraklar, params object[] parametreler)
     {
         MethodInfo m = hedef.GetType().GetMethod(metot, bayraklar | BindingFlags.Instance | BindingFlags.DeclaredOnly);
@@ -150,7 +155,6 @@ public static class Motor
     {
         string[] p = satir.Trim().Split(' ');
         Func<int, float> sayi = i => float.Parse(p[i], CultureInfo.InvariantCulture);
-        MonoBehaviour surukle = Betikler().FirstOrDefault(b => b is IDragHandler);
         switch (p[0])
         {
             case "click":
@@ -168,12 +172,13 @@ public static class Motor
                 break;
             case "drag":
                 PointerEventData veri = new PointerEventData { position = new Vector2(sayi(1), sayi(2)) };
+                MonoBehaviour surukle = Suruklenen();
                 ((IBeginDragHandler)surukle).OnBeginDrag(veri);
                 ((IDragHandler)surukle).OnDrag(veri);
                 ((IEndDragHandler)surukle).OnEndDrag(veri);
                 break;
             case "touch":
-                Cagir(surukle, "OnTriggerEnter2D", BindingFlags.NonPublic, new GameObject(p[1]).AddComponent<Collider2D>());
+                Cagir(Suruklenen(), "OnTriggerEnter2D", BindingFlags.NonPublic, new GameObject(p[1]).AddComponent<Collider2D>());
                 break;
             case "load":
                 Yukle(p[1]);
