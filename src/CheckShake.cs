@@ -5,7 +5,8 @@ public class CheckShake : MonoBehaviour {
     float kEraseAccelerationThreshold = 2.0f;
     // Use this for initialization
     void Start() {
-
+        // A shake from an earlier visit must not solve the level again.
+        shaked = false;
     }
 
     // Update is called once per frame
@@ -23,7 +24,7 @@ public class CheckShake : MonoBehaviour {
         if (vectorLength >= this.kEraseAccelerationThreshold)
         {
             Debug.Log("seykid");
-            // Nothing here ever sets the flag back to false.
+            // Stays set until the level is loaded again.
             shaked = true;
         }
 

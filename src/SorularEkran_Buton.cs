@@ -22,7 +22,7 @@ public class SorularEkran_Buton : MonoBehaviour {
 
     void Start()
     {
-        kalinanSonBolum = PlayerPrefs.GetString("kalinanSonBolum");
+        kalinanSonBolum = PlayerPrefs.GetString("kalinanSonBolum", "Soru_1");
 
         // The saved name is split at '_' and the part after it is parsed, e.g. "Soru_12" gives 12.
         int SonKalinanBolum_SayisalDeger = ParseFast(kalinanSonBolum.Split('_')[1]);

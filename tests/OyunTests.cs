@@ -129,6 +129,9 @@ public class OyunTests
     [Fact]
     public void SoruSecme_OkunamayanKayit_BirinciSoruyaDoner()
     {
+        // No saved level yet: level 1 is open.
+        K("load Sorular_Ekran");
+        Assert.True(GameObject.Find("Buton_1").GetComponent<Button>().interactable);
         PlayerPrefs.SetString("kalinanSonBolum", "Soru_-5");
         K("load Sorular_Ekran");
         Assert.True(GameObject.Find("Buton_1").GetComponent<Button>().interactable);
@@ -167,6 +170,9 @@ public class OyunTests
         Assert.Equal("Soru_35", Sahne());
         K("shake 0 0 3");
         Assert.Equal("Soru_36", Sahne());
+        // Played again with the phone at rest, the earlier shake doesn't solve it.
+        K("shake 0 0 1", "load Soru_35");
+        Assert.Equal("Soru_35", Sahne());
     }
 
     [Fact]
