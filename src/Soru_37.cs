@@ -46,7 +46,7 @@ public class Soru_37 : MonoBehaviour {
     public void sayi0()
     {
         // Entry is capped at three characters; presses after that are dropped.
-        if(sayi_input.text.ToString().Length < 3)
+        if(sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "0";
         }
@@ -56,7 +56,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi9()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "9";
         }
@@ -65,7 +65,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi8()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "8";
         }
@@ -74,7 +74,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi7()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "7";
         }
@@ -83,7 +83,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi6()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "6";
         }
@@ -92,7 +92,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi5()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "5";
         }
@@ -101,7 +101,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi4()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "4";
         }
@@ -110,7 +110,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi3()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "3";
         }
@@ -119,7 +119,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi2()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "2";
         }
@@ -128,7 +128,7 @@ public class Soru_37 : MonoBehaviour {
 
     public void sayi1()
     {
-        if (sayi_input.text.ToString().Length < 3)
+        if (sayi_input.text.Length < 3)
         {
             sayi_input.text = sayi_input.text + "1";
         }
