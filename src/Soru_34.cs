@@ -42,25 +42,21 @@ public class Soru_34 : MonoBehaviour {
     
     public void sayi1()
     {
-        int sayi = 51;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(51);
     }
 
     public void sayi2()
     {
-        int sayi = 50;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(50);
     }
 
     public void sayi3()
     {
-        int sayi = 49;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(49);
     }
 
     public void sayi4()
     {
-        int sayi = 48;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(48);
     }
 }

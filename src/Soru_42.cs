@@ -43,25 +43,21 @@ public class Soru_42 : MonoBehaviour {
 
     public void sayi1()
     {
-        int sayi = 9;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(9);
     }
 
     public void sayi2()
     {
-        int sayi = 48;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(48);
     }
 
     public void sayi3()
     {
-        int sayi = 67;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(67);
     }
 
     public void sayi4()
     {
-        int sayi = 96;
-        Siralama_Tiklanan.Add(sayi);
+        Siralama_Tiklanan.Add(96);
     }
 }
